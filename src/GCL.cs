@@ -8,7 +8,7 @@ public class GCL : Generador
 	{
 		double[] nums = new double[quantitat];
 		
-		double potencia = Math.Pow(2, 31);
+		long potencia = (long)Math.Pow(2, 31);
 		long factor = 314159269L;
 		long constant = 453806245L;
 		
@@ -16,7 +16,7 @@ public class GCL : Generador
 		nums[0] = constant; //Valor per defecte
 		
 		for(int i = 1; i < quantitat; i++){
-			double multiplica = (factor * nums[i-1] + constant);
+			long multiplica = (factor * (long)nums[i-1] + constant);
 			nums[i] = (multiplica % potencia);
 		}
 		

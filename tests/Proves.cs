@@ -45,6 +45,17 @@ public class Proves
 	}
 	
 	[Fact]
+	public void GCLSegueixLaRecurrencia()
+	{
+		long[] esperats = new long[100];
+		esperats[0] = 453806245;
+		for(int i = 1; i < esperats.Length; i++){
+			esperats[i] = (314159269L * esperats[i-1] + 453806245) % potencia;
+		}
+		Assert.Equal(esperats, estats(new GCL(), 100));
+	}
+	
+	[Fact]
 	public void RanduSegueixLaRecurrencia()
 	{
 		long[] esperats = new long[100];
