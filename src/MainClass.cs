@@ -41,8 +41,8 @@ class MainClass
 		}
 		// After the loop i equals Length-2, so this writes the last 2D pair.
 		escriptor2D.WriteLine(nums[i] + " " + nums[i+1]);
-		count += nums[i];
 		escriptorAO.WriteLine(count + " " + nums[i]);
+		count += nums[i];
 		escriptorAI.WriteLine("{0}", nums[i]);
 		
 		escriptor2D.Close();

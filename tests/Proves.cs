@@ -90,7 +90,7 @@ public class Proves
 			MainClass.guardar(nom, new[]{0.5, 0.25, 0.125, 0.75});
 			Assert.Equal(new[]{"0.5 0.25", "0.25 0.125", "0.125 0.75"}, File.ReadAllLines(nom + "2D.txt"));
 			Assert.Equal(new[]{"0.5 0.25 0.125", "0.25 0.125 0.75"}, File.ReadAllLines(nom + "3D.txt"));
-			Assert.Equal(new[]{"0 0.5", "0.5 0.25", "0.875 0.125"}, File.ReadAllLines(nom + "OutputAnalyzer.txt"));
+			Assert.Equal(new[]{"0 0.5", "0.5 0.25", "0.75 0.125"}, File.ReadAllLines(nom + "OutputAnalyzer.txt"));
 			Assert.Equal(new[]{"0.5", "0.25", "0.125"}, File.ReadAllLines(nom + "InputAnalyzer.txt"));
 		}
 		finally{
